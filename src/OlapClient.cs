@@ -65,6 +65,7 @@ namespace Dundas.Olap.WinClient
 
         private void OlapManager_CellSetChanged(object sender, System.EventArgs e)
         {
+            this.olapToolbar.Enabled = true;
         }
 
         private void Chart1_CommandFired(object sender, Dundas.Charting.WinControl.CommandFiredArgs e)
@@ -725,6 +726,7 @@ namespace Dundas.Olap.WinClient
             this.olapChart.UI.Toolbar.BorderSkin.SkinStyle = Dundas.Charting.WinControl.BorderSkinStyle.Emboss;
             this.olapChart.UI.Toolbar.Placement = Dundas.Charting.WinControl.ToolbarPlacement.Top;
             this.olapChart.Resize += new System.EventHandler(this.Chart1_Resize);
+            this.olapChart.CommandFired += new Dundas.Charting.WinControl.CommandFiredEventHandler(this.Chart1_CommandFired);
             this.panelCenter.Controls.Add(this.tabControl);
             this.panelCenter.Controls.Add(this.panelSeries);
             this.panelCenter.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -785,7 +787,7 @@ namespace Dundas.Olap.WinClient
             this.imageList.Images.SetKeyName(1, "ChartImage.gif");
             this.imageList.Images.SetKeyName(2, "GridIcon.gif");
             this.olapToolbar.Dock = System.Windows.Forms.DockStyle.Top;
-            // The toolbar starts disabled.
+            // The toolbar starts disabled; a new cell set enables it.
             this.olapToolbar.Enabled = false;
             this.olapToolbar.Location = new System.Drawing.Point(0, 0);
             this.olapToolbar.Name = "olapToolbar1";

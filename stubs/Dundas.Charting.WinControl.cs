@@ -345,7 +345,7 @@ namespace Dundas.Charting.WinControl
         /// </summary>
         public Chart()
         {
-            this.ui.Toolbar.ItemClicked += new ToolStripItemClickedEventHandler(this.Toolbar_ItemClicked);
+            this.ui.Toolbar.ItemAdded += new ToolStripItemEventHandler(this.Toolbar_ItemAdded);
             this.Controls.Add(this.ui.Toolbar);
         }
 
@@ -425,9 +425,14 @@ namespace Dundas.Charting.WinControl
         {
         }
 
-        private void Toolbar_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void Toolbar_ItemAdded(object sender, ToolStripItemEventArgs e)
         {
-            Command command = (Command)e.ClickedItem;
+            e.Item.Click += new EventHandler(this.Command_Click);
+        }
+
+        private void Command_Click(object sender, EventArgs e)
+        {
+            Command command = (Command)sender;
             command.Toggled = !command.Toggled;
             if (this.CommandFired != null)
                 this.CommandFired(this, new CommandFiredArgs(command));

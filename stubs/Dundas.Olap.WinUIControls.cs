@@ -94,6 +94,19 @@ namespace Dundas.Olap.WinUIControls
             get { return this.isVertical; }
             set { this.isVertical = value; }
         }
+
+        /// <summary>
+        /// Keeps the size its caller gives across the axis: docking stretches the builder only
+        /// along its axis, as its items would size it.
+        /// </summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (this.isVertical && (specified & BoundsSpecified.Width) == 0)
+                width = this.Width;
+            if (!this.isVertical && (specified & BoundsSpecified.Height) == 0)
+                height = this.Height;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
     }
 
     /// <summary>Stand-in OLAP grid.</summary>
