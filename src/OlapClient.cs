@@ -152,9 +152,9 @@ namespace Dundas.Olap.WinClient
 
         private void Panel11_Resize(object sender, System.EventArgs e)
         {
-            // The series builder is vertical; its host panel is kept 24 pixels wider than it for
-            // the padding and group-box frame, e.g. a 106-pixel builder gives a 130-pixel panel.
-            panelSeries.Width = axisBuilderSeries.Width + 24;
+            // The series builder is vertical; its host panel is kept 16 pixels wider than it for
+            // the padding and group-box frame, e.g. a 114-pixel builder gives a 130-pixel panel.
+            panelSeries.Width = axisBuilderSeries.Width + 16;
         }
 
         private void GroupBox11_SizeChanged(object sender, System.EventArgs e)
@@ -421,6 +421,8 @@ namespace Dundas.Olap.WinClient
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (this.IsDisposed)
+                return;
             this.olapChart.CommandFired -= this.Chart1_CommandFired;
             this.olapManager.ErrorDetected -= this.ErrorDetected;
             this.olapManager.CellSetChanged -= this.OlapManager_CellSetChanged;

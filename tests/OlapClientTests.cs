@@ -220,7 +220,7 @@ namespace Dundas.Olap.WinClient.Tests
             using (Form form = Host(out client))
             {
                 client.AxisBuilderSeries.Width = 100;
-                Assert.Equal(124, client.AxisBuilderSeries.Parent.Parent.Width);
+                Assert.Equal(116, client.AxisBuilderSeries.Parent.Parent.Width);
                 client.AxisBuilderCategorical.Height = 30;
                 Assert.Equal(66, client.AxisBuilderCategorical.Parent.Parent.Height);
                 client.AxisBuilderSlicer.Height = 40;
@@ -281,6 +281,7 @@ namespace Dundas.Olap.WinClient.Tests
                 Assert.True(disposed);
                 Assert.Equal(0, MessageBoxesShownBy(delegate { manager.ShowData(); }));
                 Assert.False(args.Handled);
+                client.Dispose();
             }
         }
     }
