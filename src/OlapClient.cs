@@ -68,7 +68,7 @@ namespace Dundas.Olap.WinClient
             this.olapToolbar.Enabled = true;
         }
 
-        private void Chart1_CommandFired(object sender, Dundas.Charting.WinControl.CommandFiredArgs e)
+        private void OlapChart_CommandFired(object sender, Dundas.Charting.WinControl.CommandFiredArgs e)
         {
             // Only command 101 is handled here; everything else is left to the chart. Nothing is
             // done when there is no OlapManager.
@@ -150,27 +150,27 @@ namespace Dundas.Olap.WinClient
             this.Invalidate();
         }
 
-        private void Panel11_Resize(object sender, System.EventArgs e)
+        private void AxisBuilderSeries_SizeChanged(object sender, System.EventArgs e)
         {
             // The series builder is vertical; its host panel is kept 16 pixels wider than it for
             // the padding and group-box frame, e.g. a 114-pixel builder gives a 130-pixel panel.
             panelSeries.Width = axisBuilderSeries.Width + 16;
         }
 
-        private void GroupBox11_SizeChanged(object sender, System.EventArgs e)
+        private void AxisBuilderCategorical_SizeChanged(object sender, System.EventArgs e)
         {
             // Keeps the bottom panel 36 pixels taller than the categorical builder for padding and
             // group-box frame, e.g. a 20-pixel builder gives a 56-pixel panel.
             panelCategorical.Height = axisBuilderCategorical.Height + 36;
         }
 
-        private void GroupBox21_SizeChanged(object sender, System.EventArgs e)
+        private void AxisBuilderSlicer_SizeChanged(object sender, System.EventArgs e)
         {
             // Same rule for the slicer panel: builder height plus 36, e.g. 20 gives 56.
             panelSlicer.Height = axisBuilderSlicer.Height + 36;
         }
 
-        private void ErrorDetected(object sender, ErrorDetectedEventArgs e)
+        private void OlapManager_ErrorDetected(object sender, ErrorDetectedEventArgs e)
         {
             MessageBox.Show(this, e.ErrorException.Message, StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒉᒬᓑᓊᓛᓝᒉᒸᒵᒪᒹᒉᒼᓎᓛᓟᓒᓌᓎᓜᒉᓏᓘᓛᒉᒗᒷᓎᓝ"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             // Marking the error handled after showing the message box tells the manager the error
@@ -178,7 +178,7 @@ namespace Dundas.Olap.WinClient
             e.Handled = true;
         }
 
-        private void Chart1_Resize(object sender, System.EventArgs e)
+        private void OlapChart_Resize(object sender, System.EventArgs e)
         {
             // Below 100 pixels in either dimension the embossed border skin is turned off on both
             // the chart and its toolbar to leave room for the plot; at 100 or more it is restored.
@@ -198,7 +198,7 @@ namespace Dundas.Olap.WinClient
         /// The toolbar is invalidated on tab change so its commands can be redrawn for the chart or
         /// grid view now shown.
         /// </summary>
-        private void TabControl1_Selected(object sender, TabControlEventArgs e)
+        private void TabControl_Selected(object sender, TabControlEventArgs e)
         {
             ((IToolbarControl)olapToolbar).Invalidate();
         }
@@ -423,14 +423,14 @@ namespace Dundas.Olap.WinClient
         {
             if (this.IsDisposed)
                 return;
-            this.olapChart.CommandFired -= this.Chart1_CommandFired;
-            this.olapManager.ErrorDetected -= this.ErrorDetected;
+            this.olapChart.CommandFired -= this.OlapChart_CommandFired;
+            this.olapManager.ErrorDetected -= this.OlapManager_ErrorDetected;
             this.olapManager.CellSetChanged -= this.OlapManager_CellSetChanged;
-            this.axisBuilderCategorical.SizeChanged -= this.GroupBox11_SizeChanged;
-            this.axisBuilderSlicer.SizeChanged -= this.GroupBox21_SizeChanged;
-            this.axisBuilderSeries.SizeChanged -= this.Panel11_Resize;
-            this.olapChart.Resize -= this.Chart1_Resize;
-            this.tabControl.Selected -= this.TabControl1_Selected;
+            this.axisBuilderCategorical.SizeChanged -= this.AxisBuilderCategorical_SizeChanged;
+            this.axisBuilderSlicer.SizeChanged -= this.AxisBuilderSlicer_SizeChanged;
+            this.axisBuilderSeries.SizeChanged -= this.AxisBuilderSeries_SizeChanged;
+            this.olapChart.Resize -= this.OlapChart_Resize;
+            this.tabControl.Selected -= this.TabControl_Selected;
             this.Paint -= this.OlapClient_Paint;
             // The axis builder fields are cleared after their SizeChanged handlers are removed;
             // the layout handlers read them and must not run after this point.
@@ -508,7 +508,7 @@ namespace Dundas.Olap.WinClient
             ((System.ComponentModel.ISupportInitialize)(this.olapGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.olapToolbar)).BeginInit();
             this.SuspendLayout();
-            this.olapManager.ErrorDetected += new Dundas.Olap.Manager.OlapManager.ErrorDetectedEventHandler(this.ErrorDetected);
+            this.olapManager.ErrorDetected += new Dundas.Olap.Manager.OlapManager.ErrorDetectedEventHandler(this.OlapManager_ErrorDetected);
             this.cubeSelector.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
             this.cubeSelector.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cubeSelector.Location = new System.Drawing.Point(8, 19);
@@ -612,7 +612,7 @@ namespace Dundas.Olap.WinClient
             this.axisBuilderCategorical.Size = new System.Drawing.Size(663, 20);
             this.axisBuilderCategorical.TabIndex = 0;
             // The size-tracking handlers are wired here and removed again in Dispose.
-            this.axisBuilderCategorical.SizeChanged += new System.EventHandler(this.GroupBox11_SizeChanged);
+            this.axisBuilderCategorical.SizeChanged += new System.EventHandler(this.AxisBuilderCategorical_SizeChanged);
             this.axisBuilderSlicer.AllowDrop = true;
             this.axisBuilderSlicer.AxisType = Dundas.Olap.Manager.DataAxisType.Slicer;
             this.axisBuilderSlicer.BackColor = System.Drawing.SystemColors.Control;
@@ -623,7 +623,7 @@ namespace Dundas.Olap.WinClient
             this.axisBuilderSlicer.OlapManager = this.olapManager;
             this.axisBuilderSlicer.Size = new System.Drawing.Size(669, 20);
             this.axisBuilderSlicer.TabIndex = 0;
-            this.axisBuilderSlicer.SizeChanged += new System.EventHandler(this.GroupBox21_SizeChanged);
+            this.axisBuilderSlicer.SizeChanged += new System.EventHandler(this.AxisBuilderSlicer_SizeChanged);
             this.axisBuilderSeries.AllowDrop = true;
             this.axisBuilderSeries.AxisType = Dundas.Olap.Manager.DataAxisType.Series;
             this.axisBuilderSeries.BackColor = System.Drawing.SystemColors.Control;
@@ -635,7 +635,7 @@ namespace Dundas.Olap.WinClient
             this.axisBuilderSeries.OlapManager = this.olapManager;
             this.axisBuilderSeries.Size = new System.Drawing.Size(114, 371);
             this.axisBuilderSeries.TabIndex = 0;
-            this.axisBuilderSeries.SizeChanged += new System.EventHandler(this.Panel11_Resize);
+            this.axisBuilderSeries.SizeChanged += new System.EventHandler(this.AxisBuilderSeries_SizeChanged);
             this.groupSlicer.Controls.Add(this.axisBuilderSlicer);
             this.groupSlicer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupSlicer.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -727,8 +727,8 @@ namespace Dundas.Olap.WinClient
             this.olapChart.UI.Toolbar.BorderSkin.PageColor = System.Drawing.Color.Transparent;
             this.olapChart.UI.Toolbar.BorderSkin.SkinStyle = Dundas.Charting.WinControl.BorderSkinStyle.Emboss;
             this.olapChart.UI.Toolbar.Placement = Dundas.Charting.WinControl.ToolbarPlacement.Top;
-            this.olapChart.Resize += new System.EventHandler(this.Chart1_Resize);
-            this.olapChart.CommandFired += new Dundas.Charting.WinControl.CommandFiredEventHandler(this.Chart1_CommandFired);
+            this.olapChart.Resize += new System.EventHandler(this.OlapChart_Resize);
+            this.olapChart.CommandFired += new Dundas.Charting.WinControl.CommandFiredEventHandler(this.OlapChart_CommandFired);
             this.panelCenter.Controls.Add(this.tabControl);
             this.panelCenter.Controls.Add(this.panelSeries);
             this.panelCenter.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -747,7 +747,7 @@ namespace Dundas.Olap.WinClient
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Size = new System.Drawing.Size(555, 400);
             this.tabControl.TabIndex = 2;
-            this.tabControl.Selected += new System.Windows.Forms.TabControlEventHandler(this.TabControl1_Selected);
+            this.tabControl.Selected += new System.Windows.Forms.TabControlEventHandler(this.TabControl_Selected);
             this.chartTabPage.BackColor = System.Drawing.SystemColors.Window;
             this.chartTabPage.Controls.Add(this.olapChart);
             this.chartTabPage.ImageIndex = 1;
