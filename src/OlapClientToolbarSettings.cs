@@ -56,7 +56,7 @@ namespace Dundas.Olap.WinClient
         #endregion
 
         #region Properties
-        private OlapClient GetBase()
+        private OlapClient GetOwnerClient()
         {
             // Returns null if the owner is not an OlapClient, which would fail at the image lookup
             // and in the toggle.
@@ -77,7 +77,7 @@ namespace Dundas.Olap.WinClient
                 if (_maximizeCommand == null)
                 {
                     _maximizeCommand = new OlapToolbarCommand(OlapToolbarCommand_ExecuteMaximizeCommand,
-                        "MaximizeCommand", GetBase().imageList.Images[0], "Maximize", "Maximize_Desc");
+                        "MaximizeCommand", GetOwnerClient().imageList.Images[0], "Maximize", "Maximize_Desc");
                     // Parenting to the owner ties the command to this client rather than to the
                     // settings object.
                     _maximizeCommand.Parent = Owner;
@@ -97,7 +97,7 @@ namespace Dundas.Olap.WinClient
         /// </summary>
         private void OlapToolbarCommand_ExecuteMaximizeCommand(string name)
         {
-            GetBase().ToggleMaximize();
+            GetOwnerClient().ToggleMaximize();
         }
 
         #endregion
