@@ -382,7 +382,7 @@ namespace Dundas.Olap.WinClient
             get { return this.tabControl.SelectedTab == this.gridTabPage; }
             // Setting false always selects the chart tab, so there is no state where neither view
             // is selected.
-            set { this.tabControl.SelectedTab = (value == true) ? gridTabPage : chartTabPage; }
+            set { this.tabControl.SelectedTab = value ? gridTabPage : chartTabPage; }
         }
 
         [DefaultValue(OlapReportListPlacement.TopbarMinimized), Description("Gets or sets a flag that indicates if OlapReportList control is shown in the toolbar.")]
